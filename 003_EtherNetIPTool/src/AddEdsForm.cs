@@ -414,7 +414,7 @@ namespace EtherNetIPTool
 		{
 			this.components = new System.ComponentModel.Container();
 			var comparer = new System.Windows.Forms.TreeListViewItemCollection.TreeListViewItemCollectionComparer();
-			var componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(EtherNetIPTool.AddEdsForm));
+			var componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(AddEdsForm));
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.buttonAddEds = new System.Windows.Forms.Button();
 			this.buttonDelDevice = new System.Windows.Forms.Button();

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EDS;
+using static EtherNetIPTool.EDS;
 using XNetAPI;
 
 
@@ -177,7 +177,6 @@ namespace EtherNetIPTool
                     e.Graphics.DrawImage(bmp, p);
                 }
 
-                e.Graphics.Dispose();
             }
             catch (Exception)
             { }

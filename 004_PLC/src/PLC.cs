@@ -22,7 +22,7 @@ namespace PLC
             // settings forms reach this module only through Instance.
             Instance = this;
 
-            buttonImg = Image.FromFile(_dllPath + "\\image\\PLC.ico");
+            buttonImg = Image.FromFile(System.IO.Path.Combine(_dllPath, "image", "PLC.ico"));
             buttonName = "buttonPLC";
 
             // Only the exact names "zh-CN" and "en" match. "en-US" or any other culture leaves
