@@ -140,49 +140,31 @@ namespace Tests
             Assert.Equal(3, Ui.Find<TabControl>(config, "tabControl1").TabPages.Count);
         }
 
-        static void AssertDeviceValues(Control config)
+        [Theory]
+        [InlineData(E_ProtocolType.XNetUsb)]
+        [InlineData(E_ProtocolType.XNET)]
+        public void InfoPage_ShowsDeviceValuesAndReadReports(E_ProtocolType link)
         {
+            PLC.PLCConfigForm config = Ui.Connect(link);
             Assert.Equal(
                 new[] { "192.168.1.20", "XD5", "XD5-48T-E", "Line-1", "V3.4.2(2024-05-17)", "V3.7  And above version", "005-012-007-01AB-0042" },
                 new[] { "label_ip", "label_series", "label_type", "textBoxName", "label_firmware", "label_software", "textBox_id" }.Select(name => Info(config, name)));
-        }
-
-        [Fact]
-        public void InfoPage_XNetLink_ShowsDeviceValuesAndReadReports()
-        {
-            PLC.PLCConfigForm config = Ui.Connect(E_ProtocolType.XNetUsb);
-            AssertDeviceValues(config);
             Assert.Equal(new[] { "Success." }, Ui.Run(() => Click(config, "button1")));
             PLC.PLC.Instance.XNet_Comm.CloseConnectServer();
-            Assert.Equal(new[] { "Read failure." }, Ui.Run(() => Click(config, "button1")));
-        }
-
-        [Theory]
-        [InlineData("CONFIG 8 0 0 0 0 0", "label_ip", "192.168.1.30")]
-        [InlineData("serial 99", "label_series", "unknown model")]
-        [InlineData("model 7", "label_type", "unknown model")]
-        [InlineData("D 22 0x1D00", "textBox_id", "")]
-        public void InfoPage_XNetLink_Rules(string device, string field, string expected)
-        {
-            Assert.Equal(expected, Info(Ui.Connect(E_ProtocolType.XNetUsb, device), field));
-        }
-
-        [Fact]
-        public void InfoPage_ModbusLink_ShowsDeviceValuesAndReadReports()
-        {
-            PLC.PLCConfigForm config = Ui.Connect(E_ProtocolType.XNET);
-            AssertDeviceValues(config);
-            Assert.Equal(new[] { "Success." }, Ui.Run(() => Click(config, "button1")));
             PLC.PLC.Instance.Modbus_XComm.CloseConnectServer();
             Assert.Equal(new[] { "Read failure." }, Ui.Run(() => Click(config, "button1")));
         }
 
         [Theory]
-        [InlineData("CONFIG 8 0 0 0 0 0", "label_ip", "192.168.1.30")]
-        [InlineData("D 22 0x1D00", "textBox_id", "")]
-        public void InfoPage_ModbusLink_Rules(string device, string field, string expected)
+        [InlineData(E_ProtocolType.XNetUsb, "CONFIG 8 0 0 0 0 0", "label_ip", "192.168.1.30")]
+        [InlineData(E_ProtocolType.XNetUsb, "serial 99", "label_series", "unknown model")]
+        [InlineData(E_ProtocolType.XNetUsb, "model 7", "label_type", "unknown model")]
+        [InlineData(E_ProtocolType.XNetUsb, "D 22 0x1D00", "textBox_id", "")]
+        [InlineData(E_ProtocolType.Serial, "CONFIG 8 0 0 0 0 0", "label_ip", "192.168.1.30")]
+        [InlineData(E_ProtocolType.Serial, "D 22 0x1D00", "textBox_id", "")]
+        public void InfoPage_Rules(E_ProtocolType link, string device, string field, string expected)
         {
-            Assert.Equal(expected, Info(Ui.Connect(E_ProtocolType.Serial, device), field));
+            Assert.Equal(expected, Info(Ui.Connect(link, device), field));
         }
 
         [Theory]
