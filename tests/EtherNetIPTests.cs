@@ -216,9 +216,14 @@ namespace Tests
             Assert.Contains(values.Items.Cast<ListViewItem>(), row => row.Text == "SlaveNum" && row.SubItems[1].Text == "1");
             Assert.Contains(values.Items.Cast<ListViewItem>(), row => row.Text == "ProduceRPIMin" && row.SubItems[1].Text == "1000");
 
+            // Drawing two tabs leaves the window open.
+            DoubleClickSlave(master, AddSlave(master));
+            tabs.Refresh();
+            Assert.False(master.IsDisposed);
+
             Rectangle tab = tabs.GetTabRect(tabs.SelectedIndex);
             Ui.Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 10, tab.Top + 8, 0));
-            Assert.Equal(0, tabs.TabCount);
+            Assert.Equal(new[] { slave.Text }, tabs.TabPages.Cast<TabPage>().Select(page => page.Text));
         }
 
         [Fact]
