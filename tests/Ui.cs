@@ -51,8 +51,7 @@ namespace Tests
                         catch (Exception ex)
                         {
                             failure = failure ?? ex;
-                            foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToArray())
-                                if (open.TopLevel) open.Close();
+                            CloseAll();
                         }
                     }));
                 }

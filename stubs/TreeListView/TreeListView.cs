@@ -116,7 +116,7 @@ namespace System.Windows.Forms
 
         internal TreeListViewItemCollection Owner;
 
-        public bool IsExpanded { get; internal set; }
+        internal bool IsExpanded { get; set; }
 
         internal TreeListView TreeListView
         {
