@@ -48,29 +48,22 @@ namespace XNetAPI
                 if (area == "MODEL") { Info.model = (int)Number(parts[1]); continue; }
                 int start = (int)Number(parts[1]);
                 string rest = parts.Length > 2 ? parts[2].Trim() : "";
-                byte[] bytes;
+                string[] values = rest.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                 if (rest.StartsWith("\""))
-                    bytes = Encoding.UTF8.GetBytes(rest.Trim('"'));
+                {
+                    byte[] text = Encoding.UTF8.GetBytes(rest.Trim('"'));
+                    WriteBytes(area, start, (text.Length + 1) / 2, text);
+                }
                 else
                 {
-                    string[] values = rest.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                    if (area == "CONFIG")
-                        bytes = Array.ConvertAll(values, v => (byte)Number(v));
-                    else
+                    for (int i = 0; i < values.Length; i++)
                     {
-                        bytes = new byte[values.Length * 2];
-                        for (int i = 0; i < values.Length; i++)
-                        {
-                            uint word = Number(values[i]);
-                            bytes[i * 2] = (byte)word;
-                            bytes[i * 2 + 1] = (byte)(word >> 8);
-                        }
+                        if (area == "CONFIG")
+                            Block(start)[i] = (byte)Number(values[i]);
+                        else
+                            Set(area, start + i, (ushort)Number(values[i]));
                     }
                 }
-                if (area == "CONFIG")
-                    Array.Copy(bytes, 0, Block(start), 0, bytes.Length);
-                else
-                    WriteBytes(area, start, (bytes.Length + 1) / 2, bytes);
             }
             loadedPath = path;
         }
