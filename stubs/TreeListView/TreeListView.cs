@@ -51,7 +51,8 @@ namespace System.Windows.Forms
         public void ExpandAll()
         {
             foreach (TreeListViewItem item in Items.ToArray())
-                item.ExpandAll();
+                item.Expand();
+            UpdateRows();
         }
 
         /// <summary>
@@ -125,11 +126,17 @@ namespace System.Windows.Forms
 
         public void ExpandAll()
         {
-            IsExpanded = true;
-            foreach (TreeListViewItem item in Items.ToArray())
-                item.ExpandAll();
+            Expand();
             if (TreeListView != null)
                 TreeListView.UpdateRows();
+        }
+
+        /// <summary>Opens this item and all below it; the rows are laid out once, by the caller.</summary>
+        internal void Expand()
+        {
+            IsExpanded = true;
+            foreach (TreeListViewItem item in Items.ToArray())
+                item.Expand();
         }
 
         public override void Remove()
