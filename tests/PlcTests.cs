@@ -170,6 +170,7 @@ namespace Tests
         [Theory]
         [InlineData(E_ProtocolType.XNetUsb)]
         [InlineData(E_ProtocolType.XMCom)]
+        [InlineData(E_ProtocolType.Ethernet)]
         public void Alias_RevampThenWriteStoresIt(E_ProtocolType link)
         {
             PLC.PLCConfigForm config = Ui.Connect(link);

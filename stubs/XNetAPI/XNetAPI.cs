@@ -73,11 +73,13 @@ namespace XNetAPI
             return text.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToUInt32(text.Substring(2), 16) : Convert.ToUInt32(text);
         }
 
-        /// <summary>Holding register 0x7000+n is D n; other holding registers stand alone.</summary>
+        /// <summary>Holding register 0x7000+n is D n, 0xE790+n (n 0 to 19) is OX 720+n; other holding registers stand alone.</summary>
         static string Key(string area, int address)
         {
             if (area == "HR" && address >= 0x7000 && address < 0x9000)
                 return "D" + (address - 0x7000);
+            if (area == "HR" && address >= 0xE790 && address < 0xE7A4)
+                return "OX" + (720 + address - 0xE790);
             return area + address;
         }
 
