@@ -143,6 +143,26 @@ namespace Tests
         [Theory]
         [InlineData(E_ProtocolType.XNetUsb)]
         [InlineData(E_ProtocolType.XNET)]
+        public void Settings_PlainEthernetLineFollowedByOthers_ShowsEthTab(E_ProtocolType link)
+        {
+            string file = Path.Combine(Ui.BaseDir, "PELTARO", "XNET", "support.ini");
+            string saved = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllLines(file, new[] { "SUPPORT", "Ethernet:(XD5,XC3)", "Serial:(XC3)" });
+                PLC.PLCConfigForm config = Ui.Connect(link);
+                Assert.Equal("192.168.1.20", Info(config, "label_ip"));
+                Assert.Equal(4, Ui.Find<TabControl>(config, "tabControl1").TabPages.Count);
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
+        }
+
+        [Theory]
+        [InlineData(E_ProtocolType.XNetUsb)]
+        [InlineData(E_ProtocolType.XNET)]
         public void InfoPage_ShowsDeviceValuesAndReadReports(E_ProtocolType link)
         {
             PLC.PLCConfigForm config = Ui.Connect(link);

@@ -617,15 +617,15 @@ namespace PLC
                                     }
                                 }
                             }
-                            break;
                         }
                         #endregion 
+                        break;
                     }
                 }
                 string[] StrArr;
-                // Tokens are split on ',', '=' and ';'. The series must equal one of them exactly,
-                // case included.
-                StrArr = strings[1].Split(new char[] { ',', '=', ';' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
+                // Tokens are split on ',', '=', ';' and the list's brackets. The series must equal one
+                // of them exactly, case included.
+                StrArr = strings[1].Split(new char[] { ',', '=', ';', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
                 for (int i = 0; i < StrArr.Length; i++)
                 {
                     if (StrArr[i].Equals(ser))
@@ -769,13 +769,13 @@ namespace PLC
                                     }
                                 }
                             }
-                            break;
                         }
                         #endregion
+                        break;
                     }
                 }
                 string[] StrArr;
-                StrArr = strings[1].Split(new char[] { ',', '=', ';' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
+                StrArr = strings[1].Split(new char[] { ',', '=', ';', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
                 for (int i = 0; i < StrArr.Length; i++)
                 {
                     if (StrArr[i].Equals(ser))

@@ -3,12 +3,12 @@ namespace MultiLanguage
     public static class Language
     {
         /// <summary>
-        /// The English text when the UI culture is "en" (the same test PLC's constructor makes),
+        /// The English text when the UI culture is English (the same test PLC's constructor makes),
         /// else the Chinese.
         /// </summary>
         public static string GetString(string chinese, string english)
         {
-            return System.Threading.Thread.CurrentThread.CurrentUICulture.Name == "en" ? english : chinese;
+            return System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "en" ? english : chinese;
         }
     }
 }

@@ -25,11 +25,11 @@ namespace PLC
             buttonImg = Image.FromFile(System.IO.Path.Combine(_dllPath, "image", "PLC.ico"));
             buttonName = "buttonPLC";
 
-            // Only the exact names "zh-CN" and "en" match. "en-US" or any other culture leaves
+            // Chinese and English cultures of any region match. Any other culture leaves
             // buttonText null and IsEnglish false.
-            switch (System.Threading.Thread.CurrentThread.CurrentUICulture.Name)
+            switch (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName)
             {
-                case "zh-CN":
+                case "zh":
                     {
                         this.buttonText = "PLC";
                         Instance.IsEnglish = false;

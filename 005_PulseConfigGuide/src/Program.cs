@@ -26,7 +26,7 @@ namespace PulseConfigGuide
 		[STAThread]
 		private static void Main()
 		{
-			// The PLC module knows the UI cultures "en" and "zh-CN" only.
+			// The PLC module knows English and Chinese only.
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "en" ? "en" : "zh-CN");
 			Form mainForm = new Form();
 			mainForm.Text = "PulseConfigGuide";
