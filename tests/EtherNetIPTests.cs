@@ -224,6 +224,12 @@ namespace Tests
             Rectangle tab = tabs.GetTabRect(tabs.SelectedIndex);
             Ui.Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 10, tab.Top + 8, 0));
             Assert.Equal(new[] { slave.Text }, tabs.TabPages.Cast<TabPage>().Select(page => page.Text));
+
+            // Once the last tab is closed, a click on the empty tab control does nothing.
+            tab = tabs.GetTabRect(tabs.SelectedIndex);
+            Ui.Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 10, tab.Top + 8, 0));
+            Ui.Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 10, tab.Top + 8, 0));
+            Assert.Equal(0, tabs.TabCount);
         }
 
         [Fact]

@@ -265,6 +265,7 @@ namespace EtherNetIPTool
 				string sourcePath = null;
 				// sourcePath receives the path of the library copy, not the picked file.
 				var flag = this.AddEdsToLocal(openFileDialog.FileName, ref sourcePath);
+				openFileDialog.Dispose();
 				if (!flag)
 				{
 					return;
@@ -300,6 +301,10 @@ namespace EtherNetIPTool
 				treeListViewItem2.Selected = true;
 				treeListViewItem.Items.Add(treeListViewItem2);
 				treeListViewItem.ExpandAll();
+			}
+			else
+			{
+				openFileDialog.Dispose();
 			}
 		}
 

@@ -25,6 +25,7 @@ namespace EtherNetIPTool
             SlaveConfigForm slave = new SlaveConfigForm();
             this.Hide();
             slave.ShowDialog();
+            slave.Dispose();
             this.Close();
         }
 
@@ -36,6 +37,7 @@ namespace EtherNetIPTool
             MasterConfigForm master = new MasterConfigForm();
             this.Hide();
             master.ShowDialog();
+            master.Dispose();
             this.Close();
         }
 

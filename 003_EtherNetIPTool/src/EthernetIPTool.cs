@@ -27,6 +27,7 @@ namespace EtherNetIPTool
             ChoiceModelForm ChoiceForm_show = new ChoiceModelForm();
             // ShowDialog blocks, so the constructor returns only after the dialog closes.
             ChoiceForm_show.ShowDialog();
+            ChoiceForm_show.Dispose();
         }
 
         public EtherNetIPTool(XNetAPI.XNetPort XNet_Comm_para)
@@ -34,6 +35,7 @@ namespace EtherNetIPTool
             XNet_Comm = XNet_Comm_para; ProtocolTypeIsXNet = true;
             ChoiceModelForm ChoiceForm_show = new ChoiceModelForm();
             ChoiceForm_show.ShowDialog();
+            ChoiceForm_show.Dispose();
         }
     }
 }

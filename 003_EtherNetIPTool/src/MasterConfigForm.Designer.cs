@@ -153,7 +153,13 @@ namespace EtherNetIPTool
                     e.Graphics.FillRectangle(_tabbkBrush, _tabRect);
                 }
 
-                e.Graphics.DrawString(this.tabControlSlaveSet.TabPages[e.Index].Text, new Font("微软雅黑", 10), _fontBrush, _tabRect, _sf);
+                using (Font _font = new Font("微软雅黑", 10))
+                {
+                    e.Graphics.DrawString(this.tabControlSlaveSet.TabPages[e.Index].Text, _font, _fontBrush, _tabRect, _sf);
+                }
+                _fontBrush.Dispose();
+                _fontBrush2.Dispose();
+                _sf.Dispose();
 
                 using (Pen pen = new Pen(Color.White))
                 {
@@ -171,8 +177,8 @@ namespace EtherNetIPTool
                 }
 
                 using (Pen pen = new Pen(Color.Black))
+                using (Bitmap bmp = new Bitmap(image))
                 {
-                    Bitmap bmp = new Bitmap(image);
                     Point p = new Point(_tabRect.X, 4);
                     e.Graphics.DrawImage(bmp, p);
                 }
@@ -185,7 +191,7 @@ namespace EtherNetIPTool
         private void tabControlSlaveSet_MouseDown(object sender, MouseEventArgs e)
         {
 
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left && this.tabControlSlaveSet.SelectedIndex >= 0)
             {
                 int x = e.X;
                 int y = e.Y;
