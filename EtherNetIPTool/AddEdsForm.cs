@@ -50,7 +50,6 @@ namespace EtherNetIPTool
 		private void ShowTreeListViewVariable()
 		{
 			// These sample entries have a null EDS_Path, so no library file backs them.
-			var eds = new EDS();
 			var slaveInfo = default(EDS.SlaveInfo);
 			slaveInfo.VendorInformationInfo.EdsMajRev = 1;
 			slaveInfo.VendorInformationInfo.EdsMinRev = 1;
@@ -60,27 +59,27 @@ namespace EtherNetIPTool
 			slaveInfo.VendorInformationInfo.EdsVendCode = 1;
 			slaveInfo.VendorInformationInfo.EdsVendName = "EdsVendName";
 			slaveInfo.EDS_Path = null;
-			var treeListViewItem = new TreeListViewItem("CodeSysEds", 0);
-			treeListViewItem.ImageIndex = 1;
-			var treeListViewItem2 = new TreeListViewItem("CodeSys1");
-			treeListViewItem2.SubItems.Add("V1.1");
-			treeListViewItem2.SubItems.Add("CodeSys");
-			treeListViewItem2.ImageIndex = 2;
-			treeListViewItem2.Tag = slaveInfo;
-			treeListViewItem.Items.Add(treeListViewItem2);
-			var treeListViewItem3 = new TreeListViewItem("CodeSys2");
-			treeListViewItem3.SubItems.Add("V1.2");
-			treeListViewItem3.SubItems.Add("CodeSys");
-			treeListViewItem3.ImageIndex = 2;
-			treeListViewItem3.Tag = slaveInfo;
-			treeListViewItem.Items.Add(treeListViewItem3);
-			var treeListViewItem4 = new TreeListViewItem("CodeSys3");
-			treeListViewItem4.SubItems.Add("V1.3");
-			treeListViewItem4.SubItems.Add("CodeSys");
-			treeListViewItem4.ImageIndex = 2;
-			treeListViewItem4.Tag = slaveInfo;
-			treeListViewItem.Items.Add(treeListViewItem4);
-			this.treeListViewVariable.Items.Add(treeListViewItem);
+			var group = new TreeListViewItem("CodeSysEds", 0);
+			group.ImageIndex = 1;
+			var item1 = new TreeListViewItem("CodeSys1");
+			item1.SubItems.Add("V1.1");
+			item1.SubItems.Add("CodeSys");
+			item1.ImageIndex = 2;
+			item1.Tag = slaveInfo;
+			group.Items.Add(item1);
+			var item2 = new TreeListViewItem("CodeSys2");
+			item2.SubItems.Add("V1.2");
+			item2.SubItems.Add("CodeSys");
+			item2.ImageIndex = 2;
+			item2.Tag = slaveInfo;
+			group.Items.Add(item2);
+			var item3 = new TreeListViewItem("CodeSys3");
+			item3.SubItems.Add("V1.3");
+			item3.SubItems.Add("CodeSys");
+			item3.ImageIndex = 2;
+			item3.Tag = slaveInfo;
+			group.Items.Add(item3);
+			this.treeListViewVariable.Items.Add(group);
 			this.treeListViewVariable.ExpandAll();
 		}
 
@@ -92,17 +91,16 @@ namespace EtherNetIPTool
 				// The library folder is built from the same shell folder and subpath as in
 				// AddEdsToLocal. Both must stay identical, or imported files won't be listed on
 				// the next load.
-				AddEdsForm.SHGetSpecialFolderPath(IntPtr.Zero, stringBuilder, 46, false);
-				var text = stringBuilder.ToString() + "\\PELTARO\\XNET\\modules\\PLC\\EtherIPDeviceEds";
-				var files = System.IO.Directory.GetFiles(text);
+				AddEdsForm.SHGetSpecialFolderPath(IntPtr.Zero, stringBuilder, (int)Environment.SpecialFolder.CommonDocuments, false);
+				var libraryFolder = stringBuilder.ToString() + "\\PELTARO\\XNET\\modules\\PLC\\EtherIPDeviceEds";
+				var files = System.IO.Directory.GetFiles(libraryFolder);
 				// num is incremented before each use, so the first file shows "V2.2" and the
 				// second "V3.3". Because it is a ushort, the compound add wraps silently after
 				// 65535.
 				ushort num = 1;
-				foreach (var text2 in files)
+				foreach (var edsFile in files)
 				{
 					num += 1;
-					var eds = new EDS();
 					var slaveInfo = default(EDS.SlaveInfo);
 					slaveInfo.VendorInformationInfo.EdsMajRev = num;
 					slaveInfo.VendorInformationInfo.EdsMinRev = num;
@@ -112,41 +110,41 @@ namespace EtherNetIPTool
 					slaveInfo.VendorInformationInfo.EdsVendCode = 457;
 					slaveInfo.VendorInformationInfo.EdsVendName = "3S - Smart Software Solutions GmbH";
 					slaveInfo.VendorInformationInfo.EdsDescText = "EdsDescText";
-					slaveInfo.EDS_Path = text2;
-					var flag = false;
+					slaveInfo.EDS_Path = edsFile;
+					var groupFound = false;
 					// Every file goes under one top-level group named "TEST". The first file
 					// creates the group and later files find it here.
 					for (var j = 0; j < this.treeListViewVariable.Items.Count; j++)
 					{
 						if (this.treeListViewVariable.Items[j].Text == "TEST")
 						{
-							var treeListViewItem = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
-							treeListViewItem.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
-							treeListViewItem.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
-							treeListViewItem.ImageIndex = 2;
-							treeListViewItem.Tag = slaveInfo;
-							treeListViewItem.Selected = true;
-							this.treeListViewVariable.Items[j].Items.Add(treeListViewItem);
-							treeListViewItem.ExpandAll();
-							flag = true;
+							var fileItem = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
+							fileItem.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
+							fileItem.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
+							fileItem.ImageIndex = 2;
+							fileItem.Tag = slaveInfo;
+							fileItem.Selected = true;
+							this.treeListViewVariable.Items[j].Items.Add(fileItem);
+							fileItem.ExpandAll();
+							groupFound = true;
 							break;
 						}
 					}
 					// The group is still missing only for the first file, so it is created once
 					// and the file is added as its first child.
-					if (!flag)
+					if (!groupFound)
 					{
-						var treeListViewItem2 = new TreeListViewItem("TEST", 0);
-						treeListViewItem2.ImageIndex = 1;
-						this.treeListViewVariable.Items.Add(treeListViewItem2);
-						var treeListViewItem3 = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
-						treeListViewItem3.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
-						treeListViewItem3.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
-						treeListViewItem3.ImageIndex = 2;
-						treeListViewItem3.Tag = slaveInfo;
-						treeListViewItem3.Selected = true;
-						treeListViewItem2.Items.Add(treeListViewItem3);
-						treeListViewItem2.ExpandAll();
+						var group = new TreeListViewItem("TEST", 0);
+						group.ImageIndex = 1;
+						this.treeListViewVariable.Items.Add(group);
+						var fileItem = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
+						fileItem.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
+						fileItem.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
+						fileItem.ImageIndex = 2;
+						fileItem.Tag = slaveInfo;
+						fileItem.Selected = true;
+						group.Items.Add(fileItem);
+						group.ExpandAll();
 					}
 				}
 			}
@@ -155,7 +153,7 @@ namespace EtherNetIPTool
 			}
 		}
 
-		private void buttonDelDevice_Click_1(object sender, EventArgs e)
+		private void buttonDelDevice_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -199,46 +197,44 @@ namespace EtherNetIPTool
 		private bool AddEdsToLocal(string sourcePath, ref string EDSPath)
 		{
 			var stringBuilder = new System.Text.StringBuilder(260);
-			AddEdsForm.SHGetSpecialFolderPath(IntPtr.Zero, stringBuilder, 46, false);
-			var text = stringBuilder.ToString() + "\\PELTARO\\XNET\\modules\\PLC\\EtherIPDeviceEds";
+			AddEdsForm.SHGetSpecialFolderPath(IntPtr.Zero, stringBuilder, (int)Environment.SpecialFolder.CommonDocuments, false);
+			var libraryFolder = stringBuilder.ToString() + "\\PELTARO\\XNET\\modules\\PLC\\EtherIPDeviceEds";
 			if (System.IO.File.Exists(sourcePath))
 			{
-				if (!System.IO.Directory.Exists(text))
+				if (!System.IO.Directory.Exists(libraryFolder))
 				{
 					try
 					{
-						System.IO.Directory.CreateDirectory(text);
+						System.IO.Directory.CreateDirectory(libraryFolder);
 					}
 					catch (Exception ex)
 					{
 						MessageBox.Show("创建目标目录失败：" + ex.Message);
-						bool result = false;
-						return result;
+						return false;
 					}
 				}
 				try
 				{
-					var text2 = System.IO.Path.GetFileNameWithoutExtension(sourcePath);
-					var arg = DateTime.Now.ToString("MM_dd_HH_mm_ss");
-					text2 = string.Format("{0}{1}{2}", text2, arg, ".eds");
-					var text3 = System.IO.Path.Combine(text, text2);
+					var fileName = System.IO.Path.GetFileNameWithoutExtension(sourcePath);
+					var stamp = DateTime.Now.ToString("MM_dd_HH_mm_ss");
+					fileName = string.Format("{0}{1}{2}", fileName, stamp, ".eds");
+					var targetPath = System.IO.Path.Combine(libraryFolder, fileName);
 					var fileInfo = new System.IO.FileInfo(sourcePath);
 					if (fileInfo.Exists)
 					{
 						// With overwrite false, importing the same name twice within one second
 						// throws. The catch below reports that and returns false.
-						fileInfo.CopyTo(text3, false);
+						fileInfo.CopyTo(targetPath, false);
 						// EDSPath is set only when the copy happens. If the source vanished after
 						// the check above, the method still returns true and EDSPath stays as
 						// passed.
-						EDSPath = text3;
+						EDSPath = targetPath;
 					}
 				}
 				catch
 				{
 					MessageBox.Show("EDS文件库添加文件失败");
-					bool result = false;
-					return result;
+					return false;
 				}
 				return true;
 			}
@@ -250,7 +246,6 @@ namespace EtherNetIPTool
 		{
 			var openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "(*.eds)|*.eds";
-			var eds = new EDS();
 			var slaveInfo = default(EDS.SlaveInfo);
 			slaveInfo.VendorInformationInfo.EdsMajRev = 1;
 			slaveInfo.VendorInformationInfo.EdsMinRev = 1;
@@ -264,9 +259,9 @@ namespace EtherNetIPTool
 			{
 				string sourcePath = null;
 				// sourcePath receives the path of the library copy, not the picked file.
-				var flag = this.AddEdsToLocal(openFileDialog.FileName, ref sourcePath);
+				var added = this.AddEdsToLocal(openFileDialog.FileName, ref sourcePath);
 				openFileDialog.Dispose();
-				if (!flag)
+				if (!added)
 				{
 					return;
 				}
@@ -281,26 +276,26 @@ namespace EtherNetIPTool
 					{
 						continue;
 					}
-					var treeListViewItem3 = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
-					treeListViewItem3.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
-					treeListViewItem3.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
-					treeListViewItem3.ImageIndex = 2;
-					treeListViewItem3.Tag = slaveInfo;
-					treeListViewItem3.Selected = true;
-					this.treeListViewVariable.Items[i].Items.Add(treeListViewItem3);
+					var fileItem = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
+					fileItem.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
+					fileItem.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
+					fileItem.ImageIndex = 2;
+					fileItem.Tag = slaveInfo;
+					fileItem.Selected = true;
+					this.treeListViewVariable.Items[i].Items.Add(fileItem);
 					return;
 				}
-				var treeListViewItem = new TreeListViewItem("PELTARO", 0);
-				treeListViewItem.ImageIndex = 1;
-				this.treeListViewVariable.Items.Add(treeListViewItem);
-				var treeListViewItem2 = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
-				treeListViewItem2.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
-				treeListViewItem2.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
-				treeListViewItem2.ImageIndex = 2;
-				treeListViewItem2.Tag = slaveInfo;
-				treeListViewItem2.Selected = true;
-				treeListViewItem.Items.Add(treeListViewItem2);
-				treeListViewItem.ExpandAll();
+				var group = new TreeListViewItem("PELTARO", 0);
+				group.ImageIndex = 1;
+				this.treeListViewVariable.Items.Add(group);
+				var firstItem = new TreeListViewItem(slaveInfo.VendorInformationInfo.EdsProdName);
+				firstItem.SubItems.Add("V" + slaveInfo.VendorInformationInfo.EdsMajRev + "." + slaveInfo.VendorInformationInfo.EdsMinRev);
+				firstItem.SubItems.Add(slaveInfo.VendorInformationInfo.EdsDescText);
+				firstItem.ImageIndex = 2;
+				firstItem.Tag = slaveInfo;
+				firstItem.Selected = true;
+				group.Items.Add(firstItem);
+				group.ExpandAll();
 			}
 			else
 			{
@@ -340,18 +335,17 @@ namespace EtherNetIPTool
 				var nodes = MasterConfigForm.MasterConfig.treeViewSlave.Nodes;
 				// A slave is added under every root node named "Slave", and each one takes its own
 				// number.
-				foreach (TreeNode treeNode in nodes)
+				foreach (TreeNode rootNode in nodes)
 				{
-					if (!(treeNode.Name == "Slave"))
+					if (!(rootNode.Name == "Slave"))
 					{
 						continue;
 					}
-					var treeNode2 = new TreeNode();
+					var slaveNode = new TreeNode();
 					// The number is claimed before the node is added. Once 1 to 256 are all taken
 					// it is 0, and the node reads "(0)".
-					var slaveCnt = this.GetSlaveCnt();
-					treeNode2.Text = "(" + slaveCnt + ")" + itemAt.Text;
-					var edsPath = ((EDS.SlaveInfo)itemAt.Tag).EDS_Path;
+					var slaveNum = this.GetSlaveCnt();
+					slaveNode.Text = "(" + slaveNum + ")" + itemAt.Text;
 					// SlaveInfo is a value type, since default() of it takes field writes.
 					// Unboxing yields a copy, so the settings below don't change the library
 					// item's Tag.
@@ -377,9 +371,9 @@ namespace EtherNetIPTool
 					slaveInfo.InformationEquipmentInfo.ConsumerDataSizeMin = 1u;
 					slaveInfo.InformationEquipmentInfo.ConsumerRPIMax = 1000000000u;
 					slaveInfo.InformationEquipmentInfo.ConsumerRPIMin = 1000u;
-					slaveInfo.SlaveNum = slaveCnt;
-					treeNode2.Tag = slaveInfo;
-					treeNode.Nodes.Add(treeNode2);
+					slaveInfo.SlaveNum = slaveNum;
+					slaveNode.Tag = slaveInfo;
+					rootNode.Nodes.Add(slaveNode);
 					MasterConfigForm.MasterConfig.treeViewSlave.ExpandAll();
 					// The count is read from the first root node, so it matches the slave count
 					// only while that node is the "Slave" group.
@@ -455,7 +449,7 @@ namespace EtherNetIPTool
 			this.buttonDelDevice.TabIndex = 2;
 			this.buttonDelDevice.Text = "删除设备";
 			this.buttonDelDevice.UseVisualStyleBackColor = true;
-			this.buttonDelDevice.Click += new System.EventHandler(this.buttonDelDevice_Click_1);
+			this.buttonDelDevice.Click += new System.EventHandler(this.buttonDelDevice_Click);
 			this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.panel1.Controls.Add(this.treeListViewVariable);
 			this.panel1.Location = new System.Drawing.Point(18, 97);

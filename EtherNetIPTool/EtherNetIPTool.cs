@@ -24,18 +24,18 @@ namespace EtherNetIPTool
             Modbus_XComm = Modbus_XComm_para;
             ConnectTargetVal = ConnectTargetVal_para;
             ProtocolTypeIsXNet = false;
-            ChoiceModelForm ChoiceForm_show = new ChoiceModelForm();
+            ChoiceModelForm choiceForm = new ChoiceModelForm();
             // ShowDialog blocks, so the constructor returns only after the dialog closes.
-            ChoiceForm_show.ShowDialog();
-            ChoiceForm_show.Dispose();
+            choiceForm.ShowDialog();
+            choiceForm.Dispose();
         }
 
         public EtherNetIPTool(XNetAPI.XNetPort XNet_Comm_para)
         {
             XNet_Comm = XNet_Comm_para; ProtocolTypeIsXNet = true;
-            ChoiceModelForm ChoiceForm_show = new ChoiceModelForm();
-            ChoiceForm_show.ShowDialog();
-            ChoiceForm_show.Dispose();
+            ChoiceModelForm choiceForm = new ChoiceModelForm();
+            choiceForm.ShowDialog();
+            choiceForm.Dispose();
         }
     }
 }

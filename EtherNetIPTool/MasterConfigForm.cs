@@ -26,7 +26,7 @@ namespace EtherNetIPTool
         private List<SlaveInfo> SlaveConfigInfo = new List<SlaveInfo>();
         System.ComponentModel.IContainer components = null;
         private ContextMenuStrip contextMenuStripDelDevice;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem 删除设备ToolStripMenuItem;
         private ToolStripMenuItem 重命名ToolStripMenuItem;
         
         public TabControl tabControlSlaveSet;//从站的页面配置         
@@ -41,16 +41,16 @@ namespace EtherNetIPTool
             MasterConfig = this;
         }
 
-        public AddEdsForm fm = new AddEdsForm();
+        public AddEdsForm addEdsForm = new AddEdsForm();
         private void 添加设备ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             tabControlSlaveSet.Visible = false;
             this.panelConfig.Visible = true;
-            fm.TopLevel = false;
-            fm.Parent = this.panelConfig;
-            fm.ControlBox = false;
-            fm.Dock = DockStyle.Fill;
-            fm.Show();
+            addEdsForm.TopLevel = false;
+            addEdsForm.Parent = this.panelConfig;
+            addEdsForm.ControlBox = false;
+            addEdsForm.Dock = DockStyle.Fill;
+            addEdsForm.Show();
         }
 
         private void MasterConfigForm_Load(object sender, EventArgs e)
@@ -85,7 +85,7 @@ namespace EtherNetIPTool
         }
 
         //删除设备
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 删除设备ToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
             if (tabControlCheckHave(this.tabControlSlaveSet, this.treeViewSlave.SelectedNode.Text))//如果选择页面已经打开了，直接删除页面
@@ -104,8 +104,7 @@ namespace EtherNetIPTool
             string[] id = str.Split(new char[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries);
             AddEdsForm.slaveCnt[ushort.Parse(id[0])] = 0;//删除设备后，当前ID可用，设为可用
             this.treeViewSlave.SelectedNode.Remove();
-            int nodecnt = 0;
-            nodecnt = this.treeViewSlave.Nodes[0].Nodes.Count;
+            int nodecnt = this.treeViewSlave.Nodes[0].Nodes.Count;
             labelSlaveCnt.Text = "当前从站个数：" + nodecnt.ToString();
         }
 
@@ -117,7 +116,7 @@ namespace EtherNetIPTool
                 this.panelConfig.Visible = true;
                 if (!this.tabControlSlaveSet.Visible)
                 {
-                    fm.Visible = false;
+                    addEdsForm.Visible = false;
                     this.tabControlSlaveSet.Visible = true;
                 }
                 if (!tabControlCheckHave(this.tabControlSlaveSet, e.Node.Text))//是否已经存在此页面
@@ -141,7 +140,6 @@ namespace EtherNetIPTool
                 Rectangle _tabRect = this.tabControlSlaveSet.GetTabRect(e.Index);
 
                 SolidBrush _fontBrush = new SolidBrush(Color.Black);
-                SolidBrush _fontBrush2 = new SolidBrush(Color.White);
 
                 StringFormat _sf = new StringFormat();
                 _sf.Alignment = StringAlignment.Center;
@@ -158,7 +156,6 @@ namespace EtherNetIPTool
                     e.Graphics.DrawString(this.tabControlSlaveSet.TabPages[e.Index].Text, _font, _fontBrush, _tabRect, _sf);
                 }
                 _fontBrush.Dispose();
-                _fontBrush2.Dispose();
                 _sf.Dispose();
 
                 using (Pen pen = new Pen(Color.White))
@@ -176,7 +173,6 @@ namespace EtherNetIPTool
                     e.Graphics.FillRectangle(_tabbkBrush2, _tabRect);
                 }
 
-                using (Pen pen = new Pen(Color.Black))
                 using (Bitmap bmp = new Bitmap(image))
                 {
                     Point p = new Point(_tabRect.X, 4);
@@ -200,41 +196,39 @@ namespace EtherNetIPTool
                 _tabRect.Width = MasterConfigForm.CLOSE_SIZE;
                 _tabRect.Height = MasterConfigForm.CLOSE_SIZE;
                 bool isClose = x > _tabRect.X && x < _tabRect.Right && y > _tabRect.Y && y < _tabRect.Bottom;
-                if (isClose == true)
+                if (isClose)
                 {
                     //检索所有节点，获取相应的节点，捕获索引，删除
-                    string strTemp = this.tabControlSlaveSet.SelectedTab.Text;
-                    TreeNode tagTreeNode = null;
+                    string tabText = this.tabControlSlaveSet.SelectedTab.Text;
+                    TreeNode slaveNode = null;
                     foreach (TreeNode tn in this.treeViewSlave.Nodes[0].Nodes)
                     {
-                        if (tn.Text == strTemp)
+                        if (tn.Text == tabText)
                         {
-                            tagTreeNode = tn;
+                            slaveNode = tn;
 
                         }
                     }
 
-                    int index = this.treeViewSlave.Nodes.IndexOf(tagTreeNode);
-                    SlaveInfo sinfo = (SlaveInfo)tagTreeNode.Tag;
+                    SlaveInfo sinfo = (SlaveInfo)slaveNode.Tag;
                     sinfo.data = "";
-                    tagTreeNode.Tag = sinfo;
+                    slaveNode.Tag = sinfo;
                     this.tabControlSlaveSet.TabPages.Remove(this.tabControlSlaveSet.SelectedTab);
                 }
             }
 
         }
 
-        public void Add_TabPage(string strTemp, Form myForm)
+        public void Add_TabPage(string tabText, Form myForm)
         {
-            string tabl = strTemp;
             //determine if the tab exists or not
-            if (tabControlCheckHave(this.tabControlSlaveSet, tabl))
+            if (tabControlCheckHave(this.tabControlSlaveSet, tabText))
             {
 
             }
             else
             {
-                this.tabControlSlaveSet.TabPages.Add(tabl);
+                this.tabControlSlaveSet.TabPages.Add(tabText);
                 this.tabControlSlaveSet.SelectTab(this.tabControlSlaveSet.TabPages.Count - 1);
                 myForm.FormBorderStyle = FormBorderStyle.None;
                 myForm.Dock = DockStyle.Fill;
@@ -277,8 +271,7 @@ namespace EtherNetIPTool
 
         private void MasterConfigForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            int[] temp = new int[257];
-            AddEdsForm.slaveCnt = temp;//重置从站ID值
+            AddEdsForm.slaveCnt = new int[257];//重置从站ID值
         }
 
 
@@ -310,7 +303,7 @@ namespace EtherNetIPTool
             this.buttonWrite = new System.Windows.Forms.Button();
             this.buttonRead = new System.Windows.Forms.Button();
             this.contextMenuStripDelDevice = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.删除设备ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.重命名ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControlSlaveSet = new System.Windows.Forms.TabControl();
             this.labelSlaveCnt = new System.Windows.Forms.Label();
@@ -425,17 +418,17 @@ namespace EtherNetIPTool
             // contextMenuStripDelDevice
             // 
             this.contextMenuStripDelDevice.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.删除设备ToolStripMenuItem,
             this.重命名ToolStripMenuItem});
-            this.contextMenuStripDelDevice.Name = "contextMenuStripAddDevice";
+            this.contextMenuStripDelDevice.Name = "contextMenuStripDelDevice";
             this.contextMenuStripDelDevice.Size = new System.Drawing.Size(125, 48);
             // 
-            // toolStripMenuItem1
+            // 删除设备ToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
-            this.toolStripMenuItem1.Text = "删除设备";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.删除设备ToolStripMenuItem.Name = "删除设备ToolStripMenuItem";
+            this.删除设备ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.删除设备ToolStripMenuItem.Text = "删除设备";
+            this.删除设备ToolStripMenuItem.Click += new System.EventHandler(this.删除设备ToolStripMenuItem_Click);
             // 
             // 重命名ToolStripMenuItem
             // 

@@ -54,7 +54,7 @@ namespace Tests
         static TreeNode AddSlave(MasterConfigForm master)
         {
             OpenLibrary(master);
-            TreeListView list = master.fm.treeListViewVariable;
+            TreeListView list = master.addEdsForm.treeListViewVariable;
             DoubleClickRow(list, list.Items[0].Items[0]);
             return master.treeViewSlave.Nodes[0].Nodes.Cast<TreeNode>().Last();
         }
@@ -113,8 +113,8 @@ namespace Tests
                 Assert.Equal("Ethernet/IP Scanner", scanner.Text);
                 Assert.Equal("从站", master.treeViewSlave.Nodes[0].Text);
                 scanner.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(item => item.Text == "添加设备").PerformClick();
-                Assert.True(master.fm.Visible);
-                Assert.Equal("panelConfig", master.fm.Parent.Name);
+                Assert.True(master.addEdsForm.Visible);
+                Assert.Equal("panelConfig", master.addEdsForm.Parent.Name);
                 master.Close();
             });
             Assert.NotNull(master);
@@ -125,13 +125,13 @@ namespace Tests
         {
             MasterConfigForm master = Scanner();
             OpenLibrary(master);
-            TreeListView list = master.fm.treeListViewVariable;
+            TreeListView list = master.addEdsForm.treeListViewVariable;
             Assert.Equal("TEST", list.Items[0].Text);
             Assert.Equal("V2.2", list.Items[0].Items[0].SubItems[1].Text);
 
             string source = Path.Combine(Path.GetTempPath(), "pump.eds");
             File.WriteAllText(source, "[File]");
-            Ui.Run(() => Ui.Find<Button>(master.fm, "buttonAddEds").PerformClick(), dialog =>
+            Ui.Run(() => Ui.Find<Button>(master.addEdsForm, "buttonAddEds").PerformClick(), dialog =>
             {
                 dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = source;
                 dialog.Controls.OfType<Button>().Single(button => button.Text.Contains("Open")).PerformClick();
@@ -143,7 +143,7 @@ namespace Tests
 
             list.SelectedIndices.Clear();
             added.Selected = true;
-            Ui.Run(() => Ui.Find<Button>(master.fm, "buttonDelDevice").PerformClick());
+            Ui.Run(() => Ui.Find<Button>(master.addEdsForm, "buttonDelDevice").PerformClick());
             Assert.False(File.Exists(copy));
             Assert.DoesNotContain(Groups(list), group => group.Text == "PELTARO");
         }
@@ -153,8 +153,8 @@ namespace Tests
         {
             MasterConfigForm master = Scanner();
             OpenLibrary(master);
-            TreeListView list = master.fm.treeListViewVariable;
-            Button delete = Ui.Find<Button>(master.fm, "buttonDelDevice");
+            TreeListView list = master.addEdsForm.treeListViewVariable;
+            Button delete = Ui.Find<Button>(master.addEdsForm, "buttonDelDevice");
             list.SelectedIndices.Clear();
             Assert.Equal(new[] { "请先选择文件" }, Ui.Run(delete.PerformClick));
             list.Items[0].Selected = true;
@@ -162,7 +162,7 @@ namespace Tests
             Assert.Single(Directory.GetFiles(library));
 
             object result = null;
-            var messages = Ui.Run(() => result = Ui.Call(master.fm, "AddEdsToLocal", Path.Combine(library, "gone.eds"), null));
+            var messages = Ui.Run(() => result = Ui.Call(master.addEdsForm, "AddEdsToLocal", Path.Combine(library, "gone.eds"), null));
             Assert.Equal(new[] { "源目录不存在！" }, messages);
             Assert.Equal(false, result);
         }
