@@ -91,8 +91,6 @@ namespace PLC
             // flag 0 (form load) stays silent either way.
             byte[] bytes = new byte[10];
             byte addr;
-            byte[] dataGet = new byte[4];//modbus固件号数据
-            byte[] ccon = new byte[6];//plc型号串号
             int status = 0;
             //readregs数组
             ushort[] array = new ushort[4];
@@ -108,21 +106,21 @@ namespace PLC
                     // The config block's first byte is skipped; the four IP octets are bytes 1 to
                     // 4.
                     bytes = PLC.Instance.XNet_Comm.ReadConfig(1, addr); //先判断是否为0
-                    string IP_temp = bytes[1].ToString() + "." + bytes[2].ToString() + "." + bytes[3].ToString() + "." + bytes[4].ToString(); //xn的IP的值
+                    string configIP = bytes[1].ToString() + "." + bytes[2].ToString() + "." + bytes[3].ToString() + "." + bytes[4].ToString(); //xn的IP的值
                     // A zero config IP means none is stored there, so the address is taken from
                     // D1930 to D1933 instead, one octet per register.
-                    if (IP_temp == "0.0.0.0")
+                    if (configIP == "0.0.0.0")
                     {
                         PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 1930, array);
                         label_ip.Text = array[0].ToString() + "." + array[1].ToString() + "." + array[2].ToString() + "." + array[3].ToString();
                     }
                     else
                     {
-                        label_ip.Text = IP_temp;
+                        label_ip.Text = configIP;
                     }
                     // The series lookup must run after the IP is set, because a series without
                     // Ethernet support blanks label_ip again and hides its caption.
-                    XN_Get_SeriesTyte();//判断系列和型号
+                    XN_Get_SeriesType();//判断系列和型号
                     XN_Get_Name();   //PLC名称
                     XN_Get_Firmware();  //固件号
                     XN_Get_Software();  //软件版本
@@ -151,7 +149,7 @@ namespace PLC
                     {
                         label_ip.Text = modbusIP;
                     }
-                    XM_Get_SeriesTyte();//判断系列和型号系列
+                    XM_Get_SeriesType();//判断系列和型号系列
                     XM_Get_Name();    //PLC名称
                     XM_Get_Firmware();  //固件号
                     XM_Get_Software();  //软件版本
@@ -177,29 +175,28 @@ namespace PLC
         {
             // D22's high byte gates the ID. Below 30 the ID box is left empty and D1900 is never
             // read.
-            ushort[] addr_id = new ushort[1];
+            ushort[] idGate = new ushort[1];
             /*
              * PLC ID 0x16
              * */
-            PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 22, addr_id);
+            PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 22, idGate);
             // Shift binds tighter than <, so this compares (D22 >> 8) with 30.
-            if (addr_id[0] >> 8 < 30)
+            if (idGate[0] >> 8 < 30)
             {
                 textBox_id.Text = "";
             }
             else
             {
-                byte[] byte_id = new byte[10];
-                ushort[] addr_id_date = new ushort[5];
-                PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 1900, addr_id_date);//通过操作寄存器1900来获得id号的值
+                byte[] idBytes = new byte[10];
+                ushort[] idRegs = new ushort[5];
+                PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 1900, idRegs);//通过操作寄存器1900来获得id号的值
                 // BlockCopy keeps the in-memory little-endian layout, so byte 0 is the low byte of
                 // D1900. Bytes 8 and 9 are read but never shown.
-                Buffer.BlockCopy(addr_id_date, 0, byte_id, 0, 10);
-                string id;
+                Buffer.BlockCopy(idRegs, 0, idBytes, 0, 10);
                 // Five groups are built: word 0 in decimal, byte 3, byte 2 (in that order), word 2
                 // in hex and word 3 in decimal. They are padded to 3, 3, 3, 4 and 4 digits.
                 // Padding only sets a minimum; word 0 can reach five digits.
-                string id1 = Convert.ToString(byte_id[0] + (byte_id[1] << 8));
+                string id1 = Convert.ToString(idBytes[0] + (idBytes[1] << 8));
                 if (id1.Length < 3)
                 {
                     switch (id1.Length)
@@ -209,7 +206,7 @@ namespace PLC
                         case 2: id1 = "0" + id1; break;
                     }
                 }
-                string id4 = Convert.ToString(byte_id[3]);
+                string id4 = Convert.ToString(idBytes[3]);
                 if (id4.Length < 3)
                 {
                     switch (id4.Length)
@@ -219,7 +216,7 @@ namespace PLC
                         case 2: id4 = "0" + id4; break;
                     }
                 }
-                string id3 = Convert.ToString(byte_id[2]);
+                string id3 = Convert.ToString(idBytes[2]);
                 if (id3.Length < 3)
                 {
                     switch (id3.Length)
@@ -231,7 +228,7 @@ namespace PLC
                 }
                 // X2 gives at least two hex digits, so the switch below still pads to four. For
                 // example 0x01AB becomes "1AB" and then "01AB".
-                string id5 = (byte_id[4] + (byte_id[5] << 8)).ToString("X2"); ;
+                string id5 = (idBytes[4] + (idBytes[5] << 8)).ToString("X2");
                 if (id5.Length < 4)
                 {
                     switch (id5.Length)
@@ -242,7 +239,7 @@ namespace PLC
                         case 3: id5 = "0" + id5; break;
                     }
                 }
-                string id6 = Convert.ToString(byte_id[6] + (byte_id[7] << 8));
+                string id6 = Convert.ToString(idBytes[6] + (idBytes[7] << 8));
                 if (id6.Length < 4)
                 {
                     switch (id6.Length)
@@ -261,8 +258,7 @@ namespace PLC
                 else
                 {
                     // For example, bytes 05 00 07 0C AB 01 2A 00 give "005-012-007-01AB-0042".
-                    id = id1 + "-" + id4 + "-" + id3 + "-" + id5 + "-" + id6;
-                    textBox_id.Text = id;
+                    textBox_id.Text = id1 + "-" + id4 + "-" + id3 + "-" + id5 + "-" + id6;
                 }
             }
         }
@@ -273,24 +269,23 @@ namespace PLC
         /// </summary>
         private void XM_Get_id()
         {
-            byte[] addr_id = new byte[2];
+            byte[] idGate = new byte[2];
            
-            PLC.Instance.Modbus_XComm.XNS_MB_ReadHoldingRegister(PLC.Instance.ConnectTargetVal, 0x7016, 1, ref addr_id);
-            if (addr_id[1] < 30)
+            PLC.Instance.Modbus_XComm.XNS_MB_ReadHoldingRegister(PLC.Instance.ConnectTargetVal, 0x7016, 1, ref idGate);
+            if (idGate[1] < 30)
             {
                 textBox_id.Text = "";
             }
             else
             {
-                byte[] byte_id = new byte[10];//存取数据
+                byte[] idBytes = new byte[10];//存取数据
                                               //固定字节顺序
-                if (PLC.Instance.Modbus_XComm.XNS_MB_ReadHoldingRegister(PLC.Instance.ConnectTargetVal, 0x776c, 5, ref byte_id) != 0)
+                if (PLC.Instance.Modbus_XComm.XNS_MB_ReadHoldingRegister(PLC.Instance.ConnectTargetVal, 0x776c, 5, ref idBytes) != 0)
                 {
                     throw (new Exception(Language.GetString("获取失败。", "Failed to get alias.")));
                 }
 
-                string id;
-                string id1 = Convert.ToString(byte_id[0] + (byte_id[1] << 8));
+                string id1 = Convert.ToString(idBytes[0] + (idBytes[1] << 8));
                 if (id1.Length < 3)
                 {
                     switch (id1.Length)
@@ -300,7 +295,7 @@ namespace PLC
                         case 2: id1 = "0" + id1; break;
                     }
                 }
-                string id4 = Convert.ToString(byte_id[3]);
+                string id4 = Convert.ToString(idBytes[3]);
                 if (id4.Length < 3)
                 {
                     switch (id4.Length)
@@ -310,7 +305,7 @@ namespace PLC
                         case 2: id4 = "0" + id4; break;
                     }
                 }
-                string id3 = Convert.ToString(byte_id[2]);
+                string id3 = Convert.ToString(idBytes[2]);
                 if (id3.Length < 3)
                 {
                     switch (id3.Length)
@@ -320,7 +315,7 @@ namespace PLC
                         case 2: id3 = "0" + id3; break;
                     }
                 }
-                string id5 = (byte_id[4] + (byte_id[5] << 8)).ToString("X2");
+                string id5 = (idBytes[4] + (idBytes[5] << 8)).ToString("X2");
                 if (id5.Length < 4)
                 {
                     switch (id5.Length)
@@ -331,7 +326,7 @@ namespace PLC
                         case 3: id5 = "0" + id5; break;
                     }
                 }
-                string id6 = Convert.ToString(byte_id[6] + (byte_id[7] << 8));
+                string id6 = Convert.ToString(idBytes[6] + (idBytes[7] << 8));
                 if (id6.Length < 4)
                 {
                     switch (id6.Length)
@@ -348,8 +343,7 @@ namespace PLC
                 }
                 else
                 {
-                    id = id1 + "-" + id4 + "-" + id3 + "-" + id5 + "-" + id6;
-                    textBox_id.Text = id;
+                    textBox_id.Text = id1 + "-" + id4 + "-" + id3 + "-" + id5 + "-" + id6;
                 }
             }
         }
@@ -362,15 +356,13 @@ namespace PLC
             ushort[] array = new ushort[4];
                                       
             PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 28, array);
-            string software;
-            byte[] date7 = new byte[8];           //8位的软件版本放在4个寄存器中，通过4*2=8，偶数位0位，奇数位1位，对8位移位操作
-            Buffer.BlockCopy(array, 0, date7, 0, 8);
-            software = "V" + Encoding.ASCII.GetString(date7);//数字转英文吧V17――V17，dt4为0时无字符，跳出查询
-            string[] software_;
+            byte[] softwareBytes = new byte[8];           //8位的软件版本放在4个寄存器中，通过4*2=8，偶数位0位，奇数位1位，对8位移位操作
+            Buffer.BlockCopy(array, 0, softwareBytes, 0, 8);
+            string software = "V" + Encoding.ASCII.GetString(softwareBytes);//数字转英文吧V17――V17，dt4为0时无字符，跳出查询
             // Only the text before the first NUL is kept. Unlike the firmware text, anything after
             // a NUL is dropped.
-            software_ = software.Split('\0');
-            label_software.Text = software_[0] + Language.GetString("  及以上版本", "  And above version");
+            string[] softwareParts = software.Split('\0');
+            label_software.Text = softwareParts[0] + Language.GetString("  及以上版本", "  And above version");
         }
        
         /// <summary>
@@ -384,9 +376,8 @@ namespace PLC
                 throw (new Exception(Language.GetString("获取失败。", "Failed to get alias.")));
             }
             string software = "V" + Encoding.ASCII.GetString(dataGet);
-            string[] software_;
-            software_ = software.Split('\0');
-            label_software.Text = software_[0] + Language.GetString("  及以上版本", "  And above version");
+            string[] softwareParts = software.Split('\0');
+            label_software.Text = softwareParts[0] + Language.GetString("  及以上版本", "  And above version");
         }
         /*********************************
          * 获取表的3.0的第24个寄存器字数，表示固件号Firmware，play_start[1].ToString("X2")十六进制输出20-10-17
@@ -397,24 +388,23 @@ namespace PLC
             // that are appended in hex.
             ushort[] dataGet = new ushort[4];
             PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 24, dataGet);
-            string fir;
-            byte[] fir1 = new byte[8];
+            byte[] firmwareBytes = new byte[8];
             //说明：软件版本V17-17为ASCII码，r通过4*2=8，偶数位0位，奇数位1位，对8位移位操作，用
-            Buffer.BlockCopy(dataGet, 0, fir1, 0, 8);
-            fir = "V" + Encoding.ASCII.GetString(fir1);//数字转英文吧V17――V17，dt4为0时无字符，跳出查询
+            Buffer.BlockCopy(dataGet, 0, firmwareBytes, 0, 8);
+            string firmware = "V" + Encoding.ASCII.GetString(firmwareBytes);//数字转英文吧V17――V17，dt4为0时无字符，跳出查询
             Array.Clear(dataGet, 0, dataGet.Length);//数组清空复0，表的版本号
-            ushort[] date5 = new ushort[2];
-            PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 990, date5);//读取日期
+            ushort[] dateRegs = new ushort[2];
+            PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.D, 990, dateRegs);//读取日期
 
-            byte[] date4 = new byte[4];
-            Buffer.BlockCopy(date5, 0, date4, 0, 4);//移位
+            byte[] dateBytes = new byte[4];
+            Buffer.BlockCopy(dateRegs, 0, dateBytes, 0, 4);//移位
             // Every NUL is removed, not just trailing ones, so a NUL inside the text joins its
             // neighbours.
-            fir = fir.Replace("\0", "");
-            // Bytes are printed in the order 3, 2, then 1, then 0. date4 = {A0, B1, C2, D3} gives
+            firmware = firmware.Replace("\0", "");
+            // Bytes are printed in the order 3, 2, then 1, then 0. dateBytes = {A0, B1, C2, D3} gives
             // "(D3C2-B1-A0)".
-            fir = fir + "(" + date4[3].ToString("X2") + date4[2].ToString("X2") + "-" + date4[1].ToString("X2") + "-" + date4[0].ToString("X2") + ")";
-            label_firmware.Text = fir;
+            firmware = firmware + "(" + dateBytes[3].ToString("X2") + dateBytes[2].ToString("X2") + "-" + dateBytes[1].ToString("X2") + "-" + dateBytes[0].ToString("X2") + ")";
+            label_firmware.Text = firmware;
         }
        
         /// <summary>
@@ -428,16 +418,16 @@ namespace PLC
             {
                 throw (new Exception(Language.GetString("获取失败。", "Failed to get alias.")));
             }
-            string fir = "V" + Encoding.ASCII.GetString(dataGet);
+            string firmware = "V" + Encoding.ASCII.GetString(dataGet);
             // The buffer is reused for the second read, which fills only its first four bytes.
             Array.Clear(dataGet, 0, dataGet.Length);
             if (PLC.Instance.Modbus_XComm.XNS_MB_ReadHoldingRegister(PLC.Instance.ConnectTargetVal, 0x73de, 2, ref dataGet) != 0)
             {
                 throw (new Exception(Language.GetString("读取失败。", "Read failure.")));
             }
-            fir = fir.Replace("\0", "");
-            fir = fir + "(" + dataGet[3].ToString("X2") + dataGet[2].ToString("X2") + "-" + dataGet[1].ToString("X2") + "-" + dataGet[0].ToString("X2") + ")";
-            label_firmware.Text = fir;
+            firmware = firmware.Replace("\0", "");
+            firmware = firmware + "(" + dataGet[3].ToString("X2") + dataGet[2].ToString("X2") + "-" + dataGet[1].ToString("X2") + "-" + dataGet[0].ToString("X2") + ")";
+            label_firmware.Text = firmware;
         }
         /*************************
          * 获取表6.9的第720个字数作为PLC的名称
@@ -447,12 +437,12 @@ namespace PLC
         {
             // The alias spans OX720 to OX739, 40 bytes. It is written back the same way in
             // button2_Click.
-            ushort[] dataGet = new ushort[20];//名字占20个寄存器
-            PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.OX, 720, dataGet);
-            byte[] dataget = new byte[40];
-            Buffer.BlockCopy(dataGet, 0, dataget, 0, 40);          //dataGet［］的东西复制到dataget中去，实现名称的转换
+            ushort[] nameRegs = new ushort[20];//名字占20个寄存器
+            PLC.Instance.XNet_Comm.ReadRegs(XNetRegs.OX, 720, nameRegs);
+            byte[] nameBytes = new byte[40];
+            Buffer.BlockCopy(nameRegs, 0, nameBytes, 0, 40);          //nameRegs［］的东西复制到nameBytes中去，实现名称的转换
             // All 40 bytes are decoded, zero padding included.
-            textBoxName.Text = System.Text.Encoding.UTF8.GetString(dataget);
+            textBoxName.Text = System.Text.Encoding.UTF8.GetString(nameBytes);
         }
 
         /// <summary>
@@ -460,17 +450,17 @@ namespace PLC
         /// </summary>
         private void XM_Get_Name()
         {
-            byte[] dataget = new byte[40];
-            if (PLC.Instance.Modbus_XComm.XNS_MB_ReadHoldingRegister(PLC.Instance.ConnectTargetVal, 0xe790, 20, ref dataget) != 0)
+            byte[] nameBytes = new byte[40];
+            if (PLC.Instance.Modbus_XComm.XNS_MB_ReadHoldingRegister(PLC.Instance.ConnectTargetVal, 0xe790, 20, ref nameBytes) != 0)
             {
                 throw (new Exception(Language.GetString("读取失败。", "Read failure.")));
             }
-            textBoxName.Text = System.Text.Encoding.UTF8.GetString(dataget);
+            textBoxName.Text = System.Text.Encoding.UTF8.GetString(nameBytes);
         }
         /*********************************
          * 读取系列和机型
          * *********************************/
-        private void XN_Get_SeriesTyte()
+        private void XN_Get_SeriesType()
         {
             #region 读取系列和机型
             // Resolves series and model names from Serial.ini in the common documents folder. It
@@ -486,14 +476,13 @@ namespace PLC
                 string iniPath = path + "\\PELTARO\\XNET\\Serial.ini";
                 // The direct guess is section "Serial<serial>". It counts only if its SerialNo
                 // equals the device serial.
-                string tempAboutStrhead = "Serial" + PLC.Instance.XNet_Comm.DeviceInfo.serial.ToString(); //先查串口再判断机型，定义头文件，锁定Serial.ini
+                string serialSection = "Serial" + PLC.Instance.XNet_Comm.DeviceInfo.serial.ToString(); //先查串口再判断机型，定义头文件，锁定Serial.ini
                 //开始后面操作
-                string tempAbout = "SerialNo";
                 byte[] dataGet = new byte[20];
                 // The size passed is 19 (the upper bound), leaving room for the terminator. The
                 // return value is the number of characters copied, which is why each result is cut
                 // with Substring(0, status).
-                int status = GetPrivateProfileString(tempAboutStrhead, tempAbout, null, dataGet, dataGet.GetUpperBound(0), iniPath);//获取tempAbout的值‘SerilNo’，保存到dataGet中
+                int status = GetPrivateProfileString(serialSection, "SerialNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//获取‘SerilNo’的值，保存到dataGet中
                 //判断dataGet和计算机读出的数据对比,满足则继续,如果不相等则调到serial取出Serial的值总和
                 if (PLC.Instance.XNet_Comm.DeviceInfo.serial.ToString() != Encoding.Default.GetString(dataGet).Substring(0, status))//SerierNo和值总和，进入子头文件，不满足条件
                 {
@@ -507,59 +496,55 @@ namespace PLC
                     // name is kept.
                     for (uint i = 1; i <= serialCount; i++)//循环匹配
                     {
-                        tempAboutStrhead = "Serial" + i.ToString();
+                        serialSection = "Serial" + i.ToString();
                         Array.Clear(dataGet, 0, 20);
-                        status = GetPrivateProfileString(tempAboutStrhead, tempAbout, null, dataGet, dataGet.GetUpperBound(0), iniPath);//进入条件成立
+                        status = GetPrivateProfileString(serialSection, "SerialNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//进入条件成立
                         if (PLC.Instance.XNet_Comm.DeviceInfo.serial.ToString() == Encoding.Default.GetString(dataGet).Substring(0, status))
                         {
                             break;
                         }
-                        tempAboutStrhead = "";
+                        serialSection = "";
                     }
                 }
                 // With no matching series, both labels read "unknown model" and the method returns
                 // before the Ethernet check. label_ip, label14 and ShowEthConfig are left as they
                 // were.
-                if (tempAboutStrhead == "")
+                if (serialSection == "")
                 {
                     label_series.Text = "unknown model";
                     label_type.Text = "unknown model";
                     return;
                 }
-                string tempstring = "Name";
-                int status_s = GetPrivateProfileString(tempAboutStrhead, tempstring, null, dataGet, dataGet.GetUpperBound(0), iniPath);
+                int status_s = GetPrivateProfileString(serialSection, "Name", null, dataGet, dataGet.GetUpperBound(0), iniPath);
                 string str = Encoding.Default.GetString(dataGet);
                 label_series.Text = str.Substring(0, status_s);//series
-                string t;
                 // Model sections are named "<series name>_<model>". Series "AB" with model 7 gives
                 // "AB_7".
-                t = str.Substring(0, status_s) + "_" + PLC.Instance.XNet_Comm.DeviceInfo.model.ToString(); //寻找机型S3_432
+                string modelSection = str.Substring(0, status_s) + "_" + PLC.Instance.XNet_Comm.DeviceInfo.model.ToString(); //寻找机型S3_432
                 Array.Clear(dataGet, 0, 20);
-                status = GetPrivateProfileString(t, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//读取Serial.ini中机型头文件中的‘ModelNo’
+                status = GetPrivateProfileString(modelSection, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//读取Serial.ini中机型头文件中的‘ModelNo’
                 if (PLC.Instance.XNet_Comm.DeviceInfo.model.ToString() != Encoding.Default.GetString(dataGet).Substring(0, status))//比较这个子头文件的值总和
                 {
                     Array.Clear(dataGet, 0, 20);
                     // ModelNum comes from the series section, not from the model section.
-                    status = GetPrivateProfileString(tempAboutStrhead, "ModelNum", null, dataGet, dataGet.GetUpperBound(0), iniPath);//get ModelNum
+                    status = GetPrivateProfileString(serialSection, "ModelNum", null, dataGet, dataGet.GetUpperBound(0), iniPath);//get ModelNum
                     uint modelCount = Convert.ToUInt32(Encoding.Default.GetString(dataGet).Substring(0, status));
                     for (uint i = 1; i <= modelCount; i++)
                     {
-                        t = str.Substring(0, status_s) + "_" + i.ToString();
+                        modelSection = str.Substring(0, status_s) + "_" + i.ToString();
                         Array.Clear(dataGet, 0, 20);
-                        status = GetPrivateProfileString(t, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//遍历机型，进入条件匹配
+                        status = GetPrivateProfileString(modelSection, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//遍历机型，进入条件匹配
                         if (PLC.Instance.XNet_Comm.DeviceInfo.model.ToString() == Encoding.Default.GetString(dataGet).Substring(0, status))
                         {
                             break;
                         }
-                        t = "";
+                        modelSection = "";
                     }
                 }
-                string s;
-                s = "Name";
                 Array.Clear(dataGet, 0, 20);
-                status = GetPrivateProfileString(t, s, null, dataGet, dataGet.GetUpperBound(0), iniPath);
+                status = GetPrivateProfileString(modelSection, "Name", null, dataGet, dataGet.GetUpperBound(0), iniPath);
                 // A zero count means no Name was found for the model section. That covers an
-                // unmatched model, where t is empty.
+                // unmatched model, where modelSection is empty.
                 if (status != 0)
                 {
                     label_type.Text = Encoding.Default.GetString(dataGet).Substring(0, status);//type
@@ -575,44 +560,44 @@ namespace PLC
             }
             #endregion
             #region
-            // ser depends on label_series having been set above.
+            // series depends on label_series having been set above.
             try
             {
-                string[] strings = new string[1];
-                string ser = label_series.Text;
+                string[] parts = new string[1];
+                string series = label_series.Text;
                 StringBuilder path = new StringBuilder(260);
                 SHGetSpecialFolderPath(IntPtr.Zero, path, CSIDL_COMMON_DOCUMENTS, false);
                 string iniPath = path + "\\PELTARO\\XNET\\support.ini";//独立出ini去，修复bug
-                string[] arr = File.ReadAllLines(iniPath);//iniPath为添加支持的路径
+                string[] lines = File.ReadAllLines(iniPath);//iniPath为添加支持的路径
                 //读出 Ethernet:
-                foreach (string s in arr)
+                foreach (string line in lines)
                 {
                     // Tabs and spaces are removed, and "(" is split off. "Ethernet:(A,B)" gives
                     // ["Ethernet:", "(A,B)"].
-                    strings = s.Replace("	", "").Replace(" ", "").Replace("(", "*(").Split('*');//兼容\t
-                    if (strings[0] == "Ethernet:")
+                    parts = line.Replace("	", "").Replace(" ", "").Replace("(", "*(").Split('*');//兼容\t
+                    if (parts[0] == "Ethernet:")
                     {
                         #region 判断是否修改配置
-                        if (strings[1].Contains("INC_S:"))//补充包含 INC_S:
+                        if (parts[1].Contains("INC_S:"))//补充包含 INC_S:
                         {
                             // Skips "(INC_S:" (7 characters) and the closing ")". "(INC_S:AB,CD)"
                             // has length 13, so Substring(7, 5) gives "AB,CD".
-                            string strTEMP = strings[1].Substring(7, strings[1].Length - 8);//加括号,获取(XC4-16M2CT,XCTE-16XM2CT)
-                            string[] INC_S = strTEMP.Split(',');
+                            string incList = parts[1].Substring(7, parts[1].Length - 8);//加括号,获取(XC4-16M2CT,XCTE-16XM2CT)
+                            string[] INC_S = incList.Split(',');
                             for (int i = 0; i < INC_S.Length; i++)
                             {
                                 // Only lines before the first one containing "SUPPORT" are
                                 // searched. The first line that contains the name is appended as
                                 // it is.
-                                foreach (string s1 in arr)
+                                foreach (string other in lines)
                                 {
-                                    if (s1.Contains("SUPPORT"))
+                                    if (other.Contains("SUPPORT"))
                                     {
                                         break;
                                     }
-                                    if (s1.Contains(INC_S[i]))
+                                    if (other.Contains(INC_S[i]))
                                     {
-                                        strings[1] = strings[1] + s1;
+                                        parts[1] = parts[1] + other;
                                         break;
                                     }
                                 }
@@ -622,13 +607,12 @@ namespace PLC
                         break;
                     }
                 }
-                string[] StrArr;
                 // Tokens are split on ',', '=', ';' and the list's brackets. The series must equal one
                 // of them exactly, case included.
-                StrArr = strings[1].Split(new char[] { ',', '=', ';', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
-                for (int i = 0; i < StrArr.Length; i++)
+                string[] tokens = parts[1].Split(new char[] { ',', '=', ';', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
+                for (int i = 0; i < tokens.Length; i++)
                 {
-                    if (StrArr[i].Equals(ser))
+                    if (tokens[i].Equals(series))
                     {
                         PLC.Instance.ShowEthConfig = true;
                         return;
@@ -648,10 +632,10 @@ namespace PLC
         }
 
         /// <summary>
-        /// Same lookup as XN_Get_SeriesTyte, using serial and model from
+        /// Same lookup as XN_Get_SeriesType, using serial and model from
         /// ModbusMethod_fun.DeviceInfo.
         /// </summary>
-        private void XM_Get_SeriesTyte()
+        private void XM_Get_SeriesType()
         {
             #region 读取系列和机型
             try
@@ -661,11 +645,10 @@ namespace PLC
                 SHGetSpecialFolderPath(IntPtr.Zero, path, CSIDL_COMMON_DOCUMENTS, false);
                 //定义ini路径
                 string iniPath = path + "\\PELTARO\\XNET\\Serial.ini";
-                string tempAboutStrhead = "Serial" + PLC.Instance.ModbusMethod_fun.DeviceInfo.serial.ToString(); //先查串口再判断机型，定义头文件，锁定Serial.ini
+                string serialSection = "Serial" + PLC.Instance.ModbusMethod_fun.DeviceInfo.serial.ToString(); //先查串口再判断机型，定义头文件，锁定Serial.ini
                 //开始后面操作
-                string tempAbout = "SerialNo";
                 byte[] dataGet = new byte[20];
-                int status = GetPrivateProfileString(tempAboutStrhead, tempAbout, null, dataGet, dataGet.GetUpperBound(0), iniPath);//获取tempAbout的值‘SerilNo’，保存到dataGet中
+                int status = GetPrivateProfileString(serialSection, "SerialNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//获取‘SerilNo’的值，保存到dataGet中
                                                                                                                                   //判断dataGet和计算机读出的数据对比,满足则继续,如果不相等则调到serial取出Serial的值总和
                 if (PLC.Instance.ModbusMethod_fun.DeviceInfo.serial.ToString() != Encoding.Default.GetString(dataGet).Substring(0, status))//SerierNo和值总和，进入子头文件，不满足条件
                 {
@@ -674,52 +657,48 @@ namespace PLC
                     uint serialCount = Convert.ToUInt32(Encoding.Default.GetString(dataGet).Substring(0, status));//serialCount数量‘Count’
                     for (uint i = 1; i <= serialCount; i++)//循环匹配
                     {
-                        tempAboutStrhead = "Serial" + i.ToString();
+                        serialSection = "Serial" + i.ToString();
                         Array.Clear(dataGet, 0, 20);
-                        status = GetPrivateProfileString(tempAboutStrhead, tempAbout, null, dataGet, dataGet.GetUpperBound(0), iniPath);//进入条件成立
+                        status = GetPrivateProfileString(serialSection, "SerialNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//进入条件成立
                         if (PLC.Instance.ModbusMethod_fun.DeviceInfo.serial.ToString() == Encoding.Default.GetString(dataGet).Substring(0, status))
                         {
                             break;
                         }
-                        tempAboutStrhead = "";
+                        serialSection = "";
                     }
                 }
-                if (tempAboutStrhead == "")
+                if (serialSection == "")
                 {
                     label_series.Text = "unknown model";
                     label_type.Text = "unknown model";
                     return;
                 }
-                string tempstring = "Name";
-                int status_s = GetPrivateProfileString(tempAboutStrhead, tempstring, null, dataGet, dataGet.GetUpperBound(0), iniPath);
+                int status_s = GetPrivateProfileString(serialSection, "Name", null, dataGet, dataGet.GetUpperBound(0), iniPath);
                 string str = Encoding.Default.GetString(dataGet);
                 label_series.Text = str.Substring(0, status_s);//series
-                string t;
-                t = str.Substring(0, status_s) + "_" + PLC.Instance.ModbusMethod_fun.DeviceInfo.model.ToString(); //寻找机型S3_432
+                string modelSection = str.Substring(0, status_s) + "_" + PLC.Instance.ModbusMethod_fun.DeviceInfo.model.ToString(); //寻找机型S3_432
                 Array.Clear(dataGet, 0, 20);
-                status = GetPrivateProfileString(t, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//读取Serial.ini中机型头文件中的‘ModelNo’
+                status = GetPrivateProfileString(modelSection, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//读取Serial.ini中机型头文件中的‘ModelNo’
                 if (PLC.Instance.ModbusMethod_fun.DeviceInfo.model.ToString() != Encoding.Default.GetString(dataGet).Substring(0, status))//比较这个子头文件的值总和
                 {
                     Array.Clear(dataGet, 0, 20);
-                    status = GetPrivateProfileString(tempAboutStrhead, "ModelNum", null, dataGet, dataGet.GetUpperBound(0), iniPath);//get ModelNum
+                    status = GetPrivateProfileString(serialSection, "ModelNum", null, dataGet, dataGet.GetUpperBound(0), iniPath);//get ModelNum
                     uint modelCount = Convert.ToUInt32(Encoding.Default.GetString(dataGet).Substring(0, status));
                     for (uint i = 1; i <= modelCount; i++)
                     {
-                        t = str.Substring(0, status_s) + "_" + i.ToString();
+                        modelSection = str.Substring(0, status_s) + "_" + i.ToString();
                         Array.Clear(dataGet, 0, 20);
-                        status = GetPrivateProfileString(t, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//遍历机型，进入条件匹配
+                        status = GetPrivateProfileString(modelSection, "ModelNo", null, dataGet, dataGet.GetUpperBound(0), iniPath);//遍历机型，进入条件匹配
                         if (PLC.Instance.ModbusMethod_fun.DeviceInfo.model.ToString() == Encoding.Default.GetString(dataGet).Substring(0, status))
                         {
                             break;
                         }
-                        t = "";
+                        modelSection = "";
                     }
 
                 }
-                string s;
-                s = "Name";
                 Array.Clear(dataGet, 0, 20);
-                status = GetPrivateProfileString(t, s, null, dataGet, dataGet.GetUpperBound(0), iniPath);
+                status = GetPrivateProfileString(modelSection, "Name", null, dataGet, dataGet.GetUpperBound(0), iniPath);
                 if (status != 0)
                 {
                     label_type.Text = Encoding.Default.GetString(dataGet).Substring(0, status);//type
@@ -737,34 +716,34 @@ namespace PLC
             #region
             try
             {
-                string[] strings = new string[1];
-                string ser = label_series.Text;
+                string[] parts = new string[1];
+                string series = label_series.Text;
                 StringBuilder path = new StringBuilder(260);
                 SHGetSpecialFolderPath(IntPtr.Zero, path, CSIDL_COMMON_DOCUMENTS, false);
                 string iniPath = path + "\\PELTARO\\XNET\\support.ini";
-                string[] arr = File.ReadAllLines(iniPath);//iniPath为添加支持的路径
+                string[] lines = File.ReadAllLines(iniPath);//iniPath为添加支持的路径
                 //读出 Ethernet:
-                foreach (string s in arr)
+                foreach (string line in lines)
                 {
-                    strings = s.Replace("	", "").Replace(" ", "").Replace("(", "*(").Split('*');//兼容\t
-                    if (strings[0] == "Ethernet:")
+                    parts = line.Replace("	", "").Replace(" ", "").Replace("(", "*(").Split('*');//兼容\t
+                    if (parts[0] == "Ethernet:")
                     {
                         #region 判断是否修改配置
-                        if (strings[1].Contains("INC_S:"))//补充包含 INC_S:
+                        if (parts[1].Contains("INC_S:"))//补充包含 INC_S:
                         {
-                            string strTEMP = strings[1].Substring(7, strings[1].Length - 8);//加括号,获取(XC4-16M2CT,XCTE-16XM2CT)
-                            string[] INC_S = strTEMP.Split(',');
+                            string incList = parts[1].Substring(7, parts[1].Length - 8);//加括号,获取(XC4-16M2CT,XCTE-16XM2CT)
+                            string[] INC_S = incList.Split(',');
                             for (int i = 0; i < INC_S.Length; i++)
                             {
-                                foreach (string s1 in arr)
+                                foreach (string other in lines)
                                 {
-                                    if (s1.Contains("SUPPORT"))
+                                    if (other.Contains("SUPPORT"))
                                     {
                                         break;
                                     }
-                                    if (s1.Contains(INC_S[i]))
+                                    if (other.Contains(INC_S[i]))
                                     {
-                                        strings[1] = strings[1] + s1;
+                                        parts[1] = parts[1] + other;
                                         break;
                                     }
                                 }
@@ -774,11 +753,10 @@ namespace PLC
                         break;
                     }
                 }
-                string[] StrArr;
-                StrArr = strings[1].Split(new char[] { ',', '=', ';', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
-                for (int i = 0; i < StrArr.Length; i++)
+                string[] tokens = parts[1].Split(new char[] { ',', '=', ';', '(', ')' }, StringSplitOptions.RemoveEmptyEntries);//兼容PLC README.txt
+                for (int i = 0; i < tokens.Length; i++)
                 {
-                    if (StrArr[i].Equals(ser))
+                    if (tokens[i].Equals(series))
                     {
                         PLC.Instance.ShowEthConfig = true;
                         return;
@@ -811,47 +789,45 @@ namespace PLC
         {
             // Editing is locked again even when the write is rejected.
             textBoxName.Enabled = false;
-            byte[] nameData2 = new byte[40];
-            byte[] date_18 = new byte[40];
+            byte[] nameData = new byte[40];
             // Length counts UTF-16 units. Ten of them encode to at most 30 UTF-8 bytes, so the
             // copy below always fits the 40-byte block.
             if (textBoxName.Text.Length > 10)
             {
-                //date18名字
                 MessageBox.Show(Language.GetString("别名长度不得大于10位", "The alias must contain a maximum of 10 characters"));
             }
             else
             {
-                date_18 = System.Text.Encoding.UTF8.GetBytes(textBoxName.Text);//特殊情况使用UTF-8兼容
+                byte[] nameBytes = System.Text.Encoding.UTF8.GetBytes(textBoxName.Text);//特殊情况使用UTF-8兼容
                 // Bytes after the encoded name stay zero, which clears the rest of any older,
                 // longer alias.
-                Array.Copy(date_18, 0, nameData2, 0, date_18.Length);
+                Array.Copy(nameBytes, 0, nameData, 0, nameBytes.Length);
                 try
                 {
                     // Only XMCom writes over Modbus here. Every other protocol type goes through
                     // XNet.
                     if (PLC.Instance.ProtocolType == I_Mdls.E_ProtocolType.XMCom)
                     {
-                        if (PLC.Instance.Modbus_XComm.XNS_MB_WriteMultiRegister(PLC.Instance.ConnectTargetVal, 0xe790, 20, nameData2) != 0)
+                        if (PLC.Instance.Modbus_XComm.XNS_MB_WriteMultiRegister(PLC.Instance.ConnectTargetVal, 0xe790, 20, nameData) != 0)
                         {
                             throw (new Exception(Language.GetString("信息写入失败。", "Message write failure.")));
                         }
                     }
                     else
                     {
-                        ushort[] date_14 = new ushort[20];
+                        ushort[] nameRegs = new ushort[20];
                         for (int i = 0; i < 20; i++)
                         {
                             // Low byte first, so the word layout matches what XN_Get_Name's
                             // BlockCopy reads back.
-                            date_14[i] = (ushort)(nameData2[(i * 2)] + (nameData2[i * 2 + 1] << 8));
+                            nameRegs[i] = (ushort)(nameData[(i * 2)] + (nameData[i * 2 + 1] << 8));
                         }
                         // The inner rethrow and the outer catch show the same message, and success
                         // is shown only when the write did not throw.
                         try
                         {
                             //写入名字
-                            PLC.Instance.XNet_Comm.WriteRegs(XNetRegs.OX, 720, date_14);
+                            PLC.Instance.XNet_Comm.WriteRegs(XNetRegs.OX, 720, nameRegs);
                         }
                         catch
                         {

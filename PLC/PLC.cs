@@ -15,14 +15,14 @@ namespace PLC
         /// <summary>
         /// 构造函数
         /// </summary>
-        /// <param name="_dllPath"></param>
-        public PLC(string _dllPath)
+        /// <param name="dllPath"></param>
+        public PLC(string dllPath)
         {
             // Set first: the culture switch below writes IsEnglish through Instance, and the
             // settings forms reach this module only through Instance.
             Instance = this;
 
-            buttonImg = Image.FromFile(System.IO.Path.Combine(_dllPath, "image", "PLC.ico"));
+            buttonImg = Image.FromFile(System.IO.Path.Combine(dllPath, "image", "PLC.ico"));
             buttonName = "buttonPLC";
 
             // Chinese and English cultures of any region match. Any other culture leaves
@@ -136,18 +136,18 @@ namespace PLC
             {
                 int intBaud = Convert.ToInt32(xmlConfigFile.SelectSingleNode("/ConfigTool/Communication/ModbusRtuPLC/Baud").InnerXml);
                 int intDataBit = Convert.ToInt32(xmlConfigFile.SelectSingleNode("/ConfigTool/Communication/ModbusRtuPLC/DataBit").InnerXml);
-                double intStopBit = Convert.ToDouble(xmlConfigFile.SelectSingleNode("/ConfigTool/Communication/ModbusRtuPLC/StopBit").InnerXml);
+                double dblStopBit = Convert.ToDouble(xmlConfigFile.SelectSingleNode("/ConfigTool/Communication/ModbusRtuPLC/StopBit").InnerXml);
                 string sParity = xmlConfigFile.SelectSingleNode("/ConfigTool/Communication/ModbusRtuPLC/Parity").InnerXml.Trim().ToLower();
 
                 Modbus_Comm.SPortParam.BaudRate = intBaud;
                 Modbus_Comm.SPortParam.DataBits = intDataBit;
 
                 // Any value other than 1, 1.5 or 2 keeps the port's current StopBits.
-                if (intStopBit == 1)
+                if (dblStopBit == 1)
                     Modbus_Comm.SPortParam.StopBits = System.IO.Ports.StopBits.One;
-                else if (intStopBit == 1.5)
+                else if (dblStopBit == 1.5)
                     Modbus_Comm.SPortParam.StopBits = System.IO.Ports.StopBits.OnePointFive;
-                else if (intStopBit == 2)
+                else if (dblStopBit == 2)
                     Modbus_Comm.SPortParam.StopBits = System.IO.Ports.StopBits.Two;
 
                 switch (sParity)

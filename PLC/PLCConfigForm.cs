@@ -10,7 +10,7 @@ namespace PLC
         /// There is one flag per tab index. A value of 1 means that tab's form already exists, so
         /// revisiting the tab does not build it again.
         /// </summary>
-        public int[] s = new int[4];
+        public int[] tabFormCreated = new int[4];
 
         public PLCConfigForm()
         {
@@ -20,8 +20,7 @@ namespace PLC
         private void PLCConfigForm_Load(object sender, EventArgs e)
         {
             // Tab 0 is already selected at load, so no SelectedIndexChanged fires for it.
-            string _info = "PLC.InfoForm";
-            GenerateForm(_info, tabControl1);
+            GenerateForm("PLC.InfoForm", tabControl1);
 
             if (!PLC.Instance.ShowEthConfig)
             {
@@ -32,30 +31,30 @@ namespace PLC
         #region 界面切换
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (s[tabControl1.SelectedIndex] == 0)
+            if (tabFormCreated[tabControl1.SelectedIndex] == 0)
             {
-                btnX_Click(sender, e);
+                GenerateSelectedTabForm(sender, e);
             }
         }
 
-        private void btnX_Click(object sender, EventArgs e)
+        private void GenerateSelectedTabForm(object sender, EventArgs e)
         {
             // The Tag holds the full type name of a Form in this assembly.
-            string _subID = ((TabControl)sender).SelectedTab.Tag.ToString();
-            GenerateForm(_subID, sender);
+            string formTypeName = ((TabControl)sender).SelectedTab.Tag.ToString();
+            GenerateForm(formTypeName, sender);
         }
 
-        public void GenerateForm(string form, object sender)
+        public void GenerateForm(string formTypeName, object sender)
         {
-            Form _form = (Form)Assembly.GetExecutingAssembly().CreateInstance(form);
-            _form.FormBorderStyle = FormBorderStyle.None;
+            Form form = (Form)Assembly.GetExecutingAssembly().CreateInstance(formTypeName);
+            form.FormBorderStyle = FormBorderStyle.None;
             // A form must stop being top-level before it can be placed on a tab page.
-            _form.TopLevel = false;
-            _form.Parent = (TabPage)(((TabControl)sender).SelectedTab);
-            _form.ControlBox = false;
-            _form.Dock = DockStyle.Fill;
-            _form.Show();
-            s[((TabControl)sender).SelectedIndex] = 1;
+            form.TopLevel = false;
+            form.Parent = ((TabControl)sender).SelectedTab;
+            form.ControlBox = false;
+            form.Dock = DockStyle.Fill;
+            form.Show();
+            tabFormCreated[((TabControl)sender).SelectedIndex] = 1;
         }
         #endregion
 
@@ -71,7 +70,7 @@ namespace PLC
                 }
                 else if (PLC.Instance.ProtocolType == I_Mdls.E_ProtocolType.XNET)
                 {
-                    int intConnectTarget = PLC.Instance.Modbus_XComm.XNS_MB_CloseConnect(PLC.Instance.ConnectTargetVal);
+                    PLC.Instance.Modbus_XComm.XNS_MB_CloseConnect(PLC.Instance.ConnectTargetVal);
                     PLC.Instance.Modbus_XComm.CloseConnectServer();
                 }
             }
